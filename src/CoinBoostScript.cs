@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CoinBoostScript : MonoBehaviour
+{
+	public float VisibleDurationTime;
+	public float AddValueWhenCoinPicked;
+}
