@@ -68,17 +68,12 @@ namespace UnityEngine
 		public Rect pixelInset;
 	}
 
+	// Holds no pixels: the stand-in draws nothing.
 	public class Texture2D
 	{
 		public string name;
-		public int width;
-		public int height;
 
-		public Texture2D(int width, int height)
-		{
-			this.width = width;
-			this.height = height;
-		}
+		public Texture2D(int width, int height) {}
 	}
 
 	public struct Rect
