@@ -17,9 +17,9 @@ public partial class LapTimeManagerScript : MonoBehaviour
 		
 		// These lookups need objects with these exact names in the scene. A missing object makes
 		// the following GetComponent call throw.
-		ScriptForCamera = GameObject.Find("Main Camera").GetComponent(typeof(CameraScript)) as CameraScript;
-		TouchInput = GameObject.Find("TouchInput").GetComponent(typeof(TouchInputScript)) as TouchInputScript;
-		CoinBoost = GameObject.Find("CoinBoost").GetComponent(typeof(CoinBoostScript)) as CoinBoostScript;
+		ScriptForCamera = GameObject.Find("Main Camera").GetComponent<CameraScript>();
+		TouchInput = GameObject.Find("TouchInput").GetComponent<TouchInputScript>();
+		CoinBoost = GameObject.Find("CoinBoost").GetComponent<CoinBoostScript>();
 		
 		ScaleGUITextures();	
 		
@@ -274,7 +274,7 @@ public partial class LapTimeManagerScript : MonoBehaviour
 			ChosenCarObject.SetActive(true); //game will freeze if you deactivate the object before changing its position
 			
 			ScriptForCamera.target = ChosenCarObject.transform;
-			ScriptForCar = ChosenCarObject.GetComponent("CarScript") as CarScript;
+			ScriptForCar = ChosenCarObject.GetComponent<CarScript>();
 
 			//Start of storing carAI gameobjects to a list
 			int listIndex = 0;
@@ -301,7 +301,7 @@ public partial class LapTimeManagerScript : MonoBehaviour
 			int scriptIndex = 0;
 			foreach(GameObject obj in ListOfChosenCarAIGameObjects)
 			{
-				ArrayOfScriptForChosenCarAIs[scriptIndex] = obj.GetComponent("CarAIScript") as CarAIScript;
+				ArrayOfScriptForChosenCarAIs[scriptIndex] = obj.GetComponent<CarAIScript>();
 				// IndexValueGivenAtStart links each AI script to its slot in the per-AI arrays set
 				// up at the end of this branch, such as the lap numbers and ahead flags.
 				ArrayOfScriptForChosenCarAIs[scriptIndex].IndexValueGivenAtStart = scriptIndex;
@@ -579,7 +579,7 @@ public partial class LapTimeManagerScript : MonoBehaviour
 			ChosenCarObject.SetActive(true); //game will freeze if you deactivate the object before changing its position
 			
 			ScriptForCamera.target = ChosenCarObject.transform;
-			ScriptForCar = ChosenCarObject.GetComponent("CarScript") as CarScript;
+			ScriptForCar = ChosenCarObject.GetComponent<CarScript>();
 			
 			if(ChosenTrackNumber == 0)
 			{
@@ -710,7 +710,7 @@ public partial class LapTimeManagerScript : MonoBehaviour
 			ChosenCarObject.SetActive(true); //game will freeze if you deactivate the object before changing its position
 			
 			ScriptForCamera.target = ChosenCarObject.transform;
-			ScriptForCar = ChosenCarObject.GetComponent("CarScript") as CarScript;
+			ScriptForCar = ChosenCarObject.GetComponent<CarScript>();
 
 			//Start of storing carAI gameobjects to a list
 			int listIndex2 = 0;
@@ -729,7 +729,7 @@ public partial class LapTimeManagerScript : MonoBehaviour
 			int scriptIndex2 = 0;
 			foreach(GameObject obj2 in ListOfChosenCarAIGameObjects)
 			{
-				ArrayOfScriptForChosenCarAIs[scriptIndex2] = obj2.GetComponent("CarAIScript") as CarAIScript;
+				ArrayOfScriptForChosenCarAIs[scriptIndex2] = obj2.GetComponent<CarAIScript>();
 				ArrayOfScriptForChosenCarAIs[scriptIndex2].IndexValueGivenAtStart = scriptIndex2;
 				scriptIndex2++;
 			}

@@ -23,7 +23,7 @@ namespace UnityEngine
 		}
 
 		public GameObject gameObject { get { return this; } }
-		public GUITexture guiTexture { get { return GetComponent(typeof(GUITexture)) as GUITexture; } }
+		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 
 		public void SetActive(bool value) { activeSelf = value; }
 
@@ -35,8 +35,7 @@ namespace UnityEngine
 			return component;
 		}
 
-		public Component GetComponent(System.Type type) { return components.Find(type.IsInstanceOfType); }
-		public Component GetComponent(string type) { return components.Find(component => component.GetType().Name == type); }
+		public T GetComponent<T>() where T : Component { return (T)components.Find(component => component is T); }
 
 		// As in Unity, Find sees the active objects only.
 		public static GameObject Find(string name) { return Scene.Find(found => found.activeSelf && found.name == name); }

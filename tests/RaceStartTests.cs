@@ -74,7 +74,7 @@ public class RaceStartTests
 		LapTimeManagerScript race = RaceScene.Start("ChosenCar=2", "Steering=1", "Car2HandlingUpgrade=3", "Car2HighSpeedUpgrade=4", "Car2AccelerationUpgrade=4", "Car1HandlingUpgrade=9");
 		CarScript car = race.ScriptForCar;
 
-		Assert.Same(race.ArrayOfPlayerCarGameObjects[2].GetComponent("CarScript"), car);
+		Assert.Same(race.ArrayOfPlayerCarGameObjects[2].GetComponent<CarScript>(), car);
 		Assert.Equal(26.25, car.TurningAmount, 4);
 		Assert.Equal(.013, car.WheelColliderFLSidewaysFrictionStiffness, 5);
 		Assert.Equal(.013, car.WheelColliderFRSidewaysFrictionStiffness, 5);
