@@ -563,19 +563,19 @@ public partial class LapTimeManagerScript : MonoBehaviour
 			FPreviousActiveOnesOfSecondsGameObject = ListOfFOnesOfSeconds[0].gameObject;
 			FPreviousActiveOneTenthOfSecondsGameObject = ListOfFOneTenthOfSeconds[0].gameObject;
 			
-			int index1 = PositionForCar - 1;
-			float playerX1;
-			float playerY1;
-			float playerZ1;
-			float playerYRotation1;
+			int index = PositionForCar - 1;
+			float playerX;
+			float playerY;
+			float playerZ;
+			float playerYRotation;
 			
-    		playerX1 = ArrayOfPosAndRotAtStart[index1][0];
-    		playerY1 = ArrayOfPosAndRotAtStart[index1][1];
-    		playerZ1 = ArrayOfPosAndRotAtStart[index1][2];
-    		playerYRotation1 = ArrayOfPosAndRotAtStart[index1][3];
+    		playerX = ArrayOfPosAndRotAtStart[index][0];
+    		playerY = ArrayOfPosAndRotAtStart[index][1];
+    		playerZ = ArrayOfPosAndRotAtStart[index][2];
+    		playerYRotation = ArrayOfPosAndRotAtStart[index][3];
 			
-			ChosenCarObject.transform.position = new Vector3(playerX1,playerY1,playerZ1);
-			ChosenCarObject.transform.rotation = Quaternion.Euler(0,playerYRotation1,0); //You need 3 parameters. This is how you create the quaternion variables in a single line using only 2 parameters
+			ChosenCarObject.transform.position = new Vector3(playerX,playerY,playerZ);
+			ChosenCarObject.transform.rotation = Quaternion.Euler(0,playerYRotation,0); //You need 3 parameters. This is how you create the quaternion variables in a single line using only 2 parameters
 			ChosenCarObject.SetActive(true); //game will freeze if you deactivate the object before changing its position
 			
 			ScriptForCamera.target = ChosenCarObject.transform;
@@ -694,107 +694,107 @@ public partial class LapTimeManagerScript : MonoBehaviour
 			RPreviousActiveOnesOfSecondsGameObject = ListOfFOnesOfSeconds[0].gameObject;
 			RPreviousActiveOneTenthOfSecondsGameObject = ListOfFOneTenthOfSeconds[0].gameObject;
 			
-			int index2 = PositionForCar - 1;
-			float playerX2;
-			float playerY2;
-			float playerZ2;
-			float playerYRotation2;
+			int index = PositionForCar - 1;
+			float playerX;
+			float playerY;
+			float playerZ;
+			float playerYRotation;
 			
-    		playerX2 = ArrayOfPosAndRotAtStart[index2][0];
-    		playerY2 = ArrayOfPosAndRotAtStart[index2][1];
-    		playerZ2 = ArrayOfPosAndRotAtStart[index2][2];
-    		playerYRotation2 = ArrayOfPosAndRotAtStart[index2][3];
+    		playerX = ArrayOfPosAndRotAtStart[index][0];
+    		playerY = ArrayOfPosAndRotAtStart[index][1];
+    		playerZ = ArrayOfPosAndRotAtStart[index][2];
+    		playerYRotation = ArrayOfPosAndRotAtStart[index][3];
 			
-			ChosenCarObject.transform.position = new Vector3(playerX2,playerY2,playerZ2);
-			ChosenCarObject.transform.rotation = Quaternion.Euler(0,playerYRotation2,0); //You need 3 parameters. This is how you create the quaternion variables in a single line using only 2 parameters
+			ChosenCarObject.transform.position = new Vector3(playerX,playerY,playerZ);
+			ChosenCarObject.transform.rotation = Quaternion.Euler(0,playerYRotation,0); //You need 3 parameters. This is how you create the quaternion variables in a single line using only 2 parameters
 			ChosenCarObject.SetActive(true); //game will freeze if you deactivate the object before changing its position
 			
 			ScriptForCamera.target = ChosenCarObject.transform;
 			ScriptForCar = ChosenCarObject.GetComponent<CarScript>();
 
 			//Start of storing carAI gameobjects to a list
-			int listIndex2 = 0;
+			int listIndex = 0;
 			for(int i5 = 0;i5 < ListOfCarAIGameObjects.Count;i5++) {
 				if(i5 != ChosenCarNumber)
 				{
 					ListOfChosenCarAIGameObjects.Add(ListOfCarAIGameObjects[i5]);
-					ListOfChosenCarAIGameObjects[listIndex2].SetActive(true); //needed to activate gameobjects here to store their transform.forward.x/z values properly for every frame
-					listIndex2++;
+					ListOfChosenCarAIGameObjects[listIndex].SetActive(true); //needed to activate gameobjects here to store their transform.forward.x/z values properly for every frame
+					listIndex++;
 				}
 			}
 			
 			ArrayOfScriptForChosenCarAIs = new CarAIScript[3]; //3 because there are 3 carAI gameobjects chosen for the track
 			
 			//Activate 3 carAIs based on chosen Track Number and their not being chosenCar 
-			int scriptIndex2 = 0;
-			foreach(GameObject obj2 in ListOfChosenCarAIGameObjects)
+			int scriptIndex = 0;
+			foreach(GameObject obj in ListOfChosenCarAIGameObjects)
 			{
-				ArrayOfScriptForChosenCarAIs[scriptIndex2] = obj2.GetComponent<CarAIScript>();
-				ArrayOfScriptForChosenCarAIs[scriptIndex2].IndexValueGivenAtStart = scriptIndex2;
-				scriptIndex2++;
+				ArrayOfScriptForChosenCarAIs[scriptIndex] = obj.GetComponent<CarAIScript>();
+				ArrayOfScriptForChosenCarAIs[scriptIndex].IndexValueGivenAtStart = scriptIndex;
+				scriptIndex++;
 			}
 			
-			int[] indexes2 = new int[3];//3 because there are 3 cars, excluding the player car
-			int indexIndex2 = 0; //indexIndex2 because its goal is to find indexes2-"index2" values //just like transform putting games
+			int[] indexes = new int[3];//3 because there are 3 cars, excluding the player car
+			int indexIndex = 0; //indexIndex because its goal is to find indexes-"index" values //just like transform putting games
 
-			for(int j2 = 0;j2 < 4;j2++) //4 because there are 4 cars, including the player car in total
+			for(int j = 0;j < 4;j++) //4 because there are 4 cars, including the player car in total
 			{
-				if(j2 != index2) //index = player car's index idposition. see the beginning with "int index2"
+				if(j != index) //index = player car's index position. see the beginning with "int index"
 				{
-					indexes2[indexIndex2] = j2; //remember only player car's gameobject index values are placed inside these. This is why we need to find the ones left
-					indexIndex2++;
+					indexes[indexIndex] = j; //remember only player car's gameobject index values are placed inside these. This is why we need to find the ones left
+					indexIndex++;
 				}
 			}
 			
-			RandomizeBuiltinIntArray(indexes2); //input --- 0 or 1 or 2 or 3
+			RandomizeBuiltinIntArray(indexes); //input --- 0 or 1 or 2 or 3
 			
 			for(int i6 = 0;i6 < ListOfChosenCarAIGameObjects.Count;i6++) //or use ArrayOfScriptForChosenCarAIs.Length
 			{
-				playerX2 = ArrayOfPosAndRotAtStart[indexes2[i6]][0];
-				playerY2 = ArrayOfPosAndRotAtStart[indexes2[i6]][1];
-				playerZ2 = ArrayOfPosAndRotAtStart[indexes2[i6]][2];
-				playerYRotation2 = ArrayOfPosAndRotAtStart[indexes2[i6]][3];
+				playerX = ArrayOfPosAndRotAtStart[indexes[i6]][0];
+				playerY = ArrayOfPosAndRotAtStart[indexes[i6]][1];
+				playerZ = ArrayOfPosAndRotAtStart[indexes[i6]][2];
+				playerYRotation = ArrayOfPosAndRotAtStart[indexes[i6]][3];
 				
-				ListOfChosenCarAIGameObjects[i6].transform.position = new Vector3(playerX2,playerY2,playerZ2);
-				ListOfChosenCarAIGameObjects[i6].transform.rotation = Quaternion.Euler(0,playerYRotation2,0);
+				ListOfChosenCarAIGameObjects[i6].transform.position = new Vector3(playerX,playerY,playerZ);
+				ListOfChosenCarAIGameObjects[i6].transform.rotation = Quaternion.Euler(0,playerYRotation,0);
 				
-				ArrayOfScriptForChosenCarAIs[i6].PositionForCarAIInGrid = indexes2[i6];
+				ArrayOfScriptForChosenCarAIs[i6].PositionForCarAIInGrid = indexes[i6];
 			}
 			
-			float[] randTopSpeedMultipliers2 = new float[3];	
+			float[] randTopSpeedMultipliers = new float[3];	
 			
 			//different top speeds for 3 different carAIs
 			if(ChosenTrackNumber == 0)
 			{
 				//track 0 is the highway and with this MaxSpeed value carAIs can be winner
-				randTopSpeedMultipliers2[0] = 1.055F;
-				randTopSpeedMultipliers2[1] = 1.058F;
-				randTopSpeedMultipliers2[2] = 1.061F;
+				randTopSpeedMultipliers[0] = 1.055F;
+				randTopSpeedMultipliers[1] = 1.058F;
+				randTopSpeedMultipliers[2] = 1.061F;
 			} 
 			else if(ChosenTrackNumber == 1)
 			{
-				randTopSpeedMultipliers2[0] = 1.052F;
-				randTopSpeedMultipliers2[1] = 1.055F;
-				randTopSpeedMultipliers2[2] = 1.058F;
+				randTopSpeedMultipliers[0] = 1.052F;
+				randTopSpeedMultipliers[1] = 1.055F;
+				randTopSpeedMultipliers[2] = 1.058F;
 			} 
 			else if(ChosenTrackNumber == 2)
 			{
 				//track 2 is the highway and with this MaxSpeed value carAIs can be winner
-				randTopSpeedMultipliers2[0] = 1.058F;
-				randTopSpeedMultipliers2[1] = 1.061F;
-				randTopSpeedMultipliers2[2] = 1.064F;
+				randTopSpeedMultipliers[0] = 1.058F;
+				randTopSpeedMultipliers[1] = 1.061F;
+				randTopSpeedMultipliers[2] = 1.064F;
 			} 
 			else if(ChosenTrackNumber == 3)
 			{
-				randTopSpeedMultipliers2[0] = 1.040F;
-				randTopSpeedMultipliers2[1] = 1.042F;
-				randTopSpeedMultipliers2[2] = 1.044F;
+				randTopSpeedMultipliers[0] = 1.040F;
+				randTopSpeedMultipliers[1] = 1.042F;
+				randTopSpeedMultipliers[2] = 1.044F;
 			} 
 			else if(ChosenTrackNumber == 4)
 			{
 			}
 			
-			RandomizeBuiltinFloatArray(randTopSpeedMultipliers2);//input --- 1.04F or 1.05F or 1.06F
+			RandomizeBuiltinFloatArray(randTopSpeedMultipliers);//input --- 1.04F or 1.05F or 1.06F
 			
 			//set the car settings
 			if(ChosenTrackNumber == 0)
@@ -823,7 +823,7 @@ public partial class LapTimeManagerScript : MonoBehaviour
 					ArrayOfScriptForChosenCarAIs[i7].WheelColliderRLSidewaysFrictionStiffness = ArrayOfCarAISettingsForTrack0[2];
 					ArrayOfScriptForChosenCarAIs[i7].WheelColliderRRSidewaysFrictionStiffness = ArrayOfCarAISettingsForTrack0[2];
 
-					ArrayOfScriptForChosenCarAIs[i7].RigidbodyVelocityLimiterDefault = ArrayOfCarAISettingsForTrack0[3] * randTopSpeedMultipliers2[i7];
+					ArrayOfScriptForChosenCarAIs[i7].RigidbodyVelocityLimiterDefault = ArrayOfCarAISettingsForTrack0[3] * randTopSpeedMultipliers[i7];
 				}
 			}
 			else if(ChosenTrackNumber == 1)
@@ -849,7 +849,7 @@ public partial class LapTimeManagerScript : MonoBehaviour
 					ArrayOfScriptForChosenCarAIs[i8].WheelColliderRLSidewaysFrictionStiffness = ArrayOfCarAISettingsForTrack1[2];
 					ArrayOfScriptForChosenCarAIs[i8].WheelColliderRRSidewaysFrictionStiffness = ArrayOfCarAISettingsForTrack1[2];
 
-					ArrayOfScriptForChosenCarAIs[i8].RigidbodyVelocityLimiterDefault = ArrayOfCarAISettingsForTrack1[3] * randTopSpeedMultipliers2[i8];
+					ArrayOfScriptForChosenCarAIs[i8].RigidbodyVelocityLimiterDefault = ArrayOfCarAISettingsForTrack1[3] * randTopSpeedMultipliers[i8];
 				}
 			}
 			else if(ChosenTrackNumber == 2)
@@ -878,7 +878,7 @@ public partial class LapTimeManagerScript : MonoBehaviour
 					ArrayOfScriptForChosenCarAIs[i9].WheelColliderRLSidewaysFrictionStiffness = ArrayOfCarAISettingsForTrack2[2];
 					ArrayOfScriptForChosenCarAIs[i9].WheelColliderRRSidewaysFrictionStiffness = ArrayOfCarAISettingsForTrack2[2];
 
-					ArrayOfScriptForChosenCarAIs[i9].RigidbodyVelocityLimiterDefault = ArrayOfCarAISettingsForTrack2[3] * randTopSpeedMultipliers2[i9];
+					ArrayOfScriptForChosenCarAIs[i9].RigidbodyVelocityLimiterDefault = ArrayOfCarAISettingsForTrack2[3] * randTopSpeedMultipliers[i9];
 				}
 			}
 			else if(ChosenTrackNumber == 3)
@@ -904,7 +904,7 @@ public partial class LapTimeManagerScript : MonoBehaviour
 					ArrayOfScriptForChosenCarAIs[i10].WheelColliderRLSidewaysFrictionStiffness = ArrayOfCarAISettingsForTrack3[2];
 					ArrayOfScriptForChosenCarAIs[i10].WheelColliderRRSidewaysFrictionStiffness = ArrayOfCarAISettingsForTrack3[2];
 
-					ArrayOfScriptForChosenCarAIs[i10].RigidbodyVelocityLimiterDefault = ArrayOfCarAISettingsForTrack3[3] * randTopSpeedMultipliers2[i10];
+					ArrayOfScriptForChosenCarAIs[i10].RigidbodyVelocityLimiterDefault = ArrayOfCarAISettingsForTrack3[3] * randTopSpeedMultipliers[i10];
 				}
 			}
 			else if(ChosenTrackNumber == 4)
